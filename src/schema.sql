@@ -1,0 +1,8 @@
+CREATE DATABASE IF NOT EXISTS mytv;
+CREATE USER IF NOT EXISTS 'mytv'@'localhost' IDENTIFIED BY 'mytv';
+GRANT ALL PRIVILEGES ON mytv.* TO 'mytv'@'localhost';
+CREATE TABLE IF NOT EXISTS mytv.tvlist (
+  name VARCHAR(100) NOT NULL,
+  url VARCHAR(500) NOT NULL,
+  allowed VARCHAR(1) NOT NULL DEFAULT '1'
+);

@@ -344,15 +344,22 @@ namespace MyTV
 			object a;
 			string query = "SELECT DISTINCT name, url, allowed FROM tvlist";
 			rdr = myFunctions.Read_MySQL(query);
-			while (Conversions.ToBoolean(NewLateBinding.LateGet(rdr, null, "Read", new object[0], null, null, null))) {
-				a = NewLateBinding.LateGet(rdr, null, "GetString", new object[] { 2 }, null, null, null);
-				if (Operators.ConditionalCompareObjectEqual(a, "1", false)) {
-					i = i + 1;
-					cName[i] = Conversions.ToString(NewLateBinding.LateGet(rdr, null, "GetString", new object[] { 0 }, null, null, null));
-					cURL[i] = Conversions.ToString(NewLateBinding.LateGet(rdr, null, "getstring", new object[] { 1 }, null, null, null));
+			try {
+				while (Conversions.ToBoolean(NewLateBinding.LateGet(rdr, null, "Read", new object[0], null, null, null))) {
+					a = NewLateBinding.LateGet(rdr, null, "GetString", new object[] { 2 }, null, null, null);
+					if (Operators.ConditionalCompareObjectEqual(a, "1", false)) {
+						i = i + 1;
+						if (i == cName.Length) {
+							Array.Resize(ref cName, i * 2);
+							Array.Resize(ref cURL, i * 2);
+						}
+						cName[i] = Conversions.ToString(NewLateBinding.LateGet(rdr, null, "GetString", new object[] { 0 }, null, null, null));
+						cURL[i] = Conversions.ToString(NewLateBinding.LateGet(rdr, null, "getstring", new object[] { 1 }, null, null, null));
+					}
 				}
+			} finally {
+				NewLateBinding.LateCall(rdr, null, "close", new object[0], null, null, null, true);
 			}
-			NewLateBinding.LateCall(rdr, null, "close", new object[0], null, null, null, true);
 		}
 
 		private void BackgroundWorker1_ProgressChanged(object sender, ProgressChangedEventArgs e)
@@ -361,6 +368,9 @@ namespace MyTV
 
 		private void BackgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
 		{
+			if (e.Error != null) {
+				MessageBox.Show(e.Error.Message, this.Text);
+			}
 			LoadChannelstoTreeView();
 		}
 

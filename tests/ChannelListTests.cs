@@ -77,6 +77,13 @@ namespace MyTV.Tests
 			list.Button3.PerformClick();
 			PumpUntil(() => !list.Label1.Visible);
 			Assert.Equal(new[] { "News", "Sport", "Movies" }, Names(list));
+			// More than the first 101 allowed rows.
+			Sql("INSERT INTO tvlist SELECT CONCAT('Channel ', seq), CONCAT('http://localhost/', seq), '1' FROM seq_1_to_102");
+			list.Button3.PerformClick();
+			PumpUntil(() => !list.Label1.Visible);
+			Assert.Equal(105, Names(list).Length);
+			list.EnglishTV.SelectedNode = list.EnglishTV.Nodes[0].Nodes[104];
+			Assert.Equal("http://localhost/102", MyProject.Forms.main.AxWindowsMediaPlayer1.URL);
 		}
 
 		[Fact]

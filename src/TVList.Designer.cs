@@ -328,8 +328,7 @@ namespace MyTV
 			if (EnglishTV.SelectedNode.Parent == null) {
 				return;
 			}
-			var _with1 = MyTV.My.MyProject.Forms.main.AxWindowsMediaPlayer1;
-			_with1.URL = cURL[EnglishTV.SelectedNode.Index];
+			MyTV.My.MyProject.Forms.main.AxWindowsMediaPlayer1.URL = cURL[EnglishTV.SelectedNode.Index];
 		}
 
 		private void Button2_Click(object sender, EventArgs e)
